@@ -26,7 +26,6 @@ namespace AlreRel
 		public static string GetSHA1Hash(string pathName)
 		{
 			string hashValue = "";
-			string hex = "";
 			byte[] arrbytHashValue;
 			FileStream fileStream = null;
 			SHA1CryptoServiceProvider SHA1Hasher = new SHA1CryptoServiceProvider();
@@ -38,10 +37,7 @@ namespace AlreRel
 				arrbytHashValue = SHA1Hasher.ComputeHash(fileStream);
 				fileStream.Close();
 
-				hex = BitConverter.ToString(arrbytHashValue);
-				hex = hex.Replace("-", "");
-
-				hashValue = hex;
+				hashValue = BitConverter.ToString(arrbytHashValue).Replace("-", "");
 			}
 			catch (Exception err)
 			{
@@ -54,7 +50,6 @@ namespace AlreRel
 		public static string GetMD5Hash(string pathName)
 		{
 			string hashValue = "";
-			string hex = "";
 			byte[] arrbytHashValue;
 			FileStream fileStream = null;
 
@@ -67,10 +62,7 @@ namespace AlreRel
 				arrbytHashValue = MD5Hasher.ComputeHash(fileStream);
 				fileStream.Close();
 
-				hex  = BitConverter.ToString(arrbytHashValue);
-				hex = hex.Replace("-", "");
-
-				hashValue = hex;
+				hashValue = BitConverter.ToString(arrbytHashValue).Replace("-", "");
 			}
 			catch (Exception err)
 			{
